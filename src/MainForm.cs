@@ -387,8 +387,6 @@ namespace RFID_UID_VIEWER_HID_V3
 
 
                     
-                    tsslbBlock1.Text = state;
-
                     // "Processing" keeps the stream open. Every other state closes it, so each
                     // request is answered by exactly one final reply.
                     if (state == "Processing")
@@ -411,6 +409,9 @@ namespace RFID_UID_VIEWER_HID_V3
                     {
                         StopReading();
                     }
+
+                    // Shown after StopReading, whose "연결 해제" would otherwise hide the state.
+                    tsslbBlock1.Text = state;
                 }
 
 
