@@ -508,8 +508,8 @@ namespace RFID_UID_VIEWER_HID_V3
 
         /// <summary>
         /// Keeps one read pending at a time, and each completed report starts the next one. The
-        /// chain ends when the flag is cleared, the stream is null, or any exception is thrown,
-        /// because the next read is only started at the end of the try.
+        /// chain ends when the flag is cleared, the stream is null or replaced, or any exception
+        /// is thrown, because the next read is only started at the end of the try.
         /// </summary>
         private void BeginRead()
         {
@@ -517,6 +517,7 @@ namespace RFID_UID_VIEWER_HID_V3
                 return;
 
             byte[] buffer = new byte[REPORT_SIZE];
+            HidStream readStream = stream;
 
             stream.BeginRead(buffer, 0, REPORT_SIZE, ar =>
             {
@@ -578,7 +579,9 @@ namespace RFID_UID_VIEWER_HID_V3
                         }
                     }
 
-                    BeginRead(); // 재귀적으로 다시 시작
+                    // A reply that starts the next read of a series reopens the reader, and the
+                    // new stream has a loop of its own.
+                    if (stream == readStream) BeginRead(); // 재귀적으로 다시 시작
                 }
                 catch (ObjectDisposedException)
                 {
@@ -783,11 +786,16 @@ namespace RFID_UID_VIEWER_HID_V3
                 var worksheet = workbook.Worksheets.Add("Sheet1");
 
                 // DataGridView의 컬럼 헤더 정보를 시트의 첫 번째 행에 작성
+                // A column headed "No." is left out, so the style goes to the column its header
+                // text lands in.
+                int styleCol = 0;
                 for (int col = 0; col < dgv.Columns.Count; col++)
                 {
+                    if (dgv.Columns[col].HeaderText == "No.") continue;
+                    styleCol++;
                     // 헤더 텍스트 쓰기
                     string headerText = dgv.Columns[col].HeaderText;
-                    worksheet.Cell(1, col + 1).Value = headerText;
+                    worksheet.Cell(1, styleCol).Value = headerText;
 
                     // 헤더 배경색 추출
                     System.Drawing.Color headerColor = dgv.Columns[col].HeaderCell.Style.BackColor;
@@ -798,7 +806,7 @@ namespace RFID_UID_VIEWER_HID_V3
                     {
                         // XLColor로 변환하여 그대로 복원
                         XLColor xlHeaderColor = XLColor.FromColor(headerColor);
-                        worksheet.Cell(1, col + 1).Style.Fill.BackgroundColor = xlHeaderColor;
+                        worksheet.Cell(1, styleCol).Style.Fill.BackgroundColor = xlHeaderColor;
                     }
 
 
@@ -806,33 +814,20 @@ namespace RFID_UID_VIEWER_HID_V3
                     System.Drawing.Color headerForeColor = dgv.Columns[col].HeaderCell.Style.ForeColor;
                     if (headerForeColor != System.Drawing.Color.Empty)
                     {
-                        worksheet.Cell(1, col + 1).Style.Font.FontColor = XLColor.FromColor(headerForeColor);
+                        worksheet.Cell(1, styleCol).Style.Font.FontColor = XLColor.FromColor(headerForeColor);
                     }
 
-                    worksheet.Cell(1, col + 1).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
-                    worksheet.Cell(1, col + 1).Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
+                    worksheet.Cell(1, styleCol).Style.Alignment.Horizontal = XLAlignmentHorizontalValues.Center;
+                    worksheet.Cell(1, styleCol).Style.Alignment.Vertical = XLAlignmentVerticalValues.Center;
 
                 }
 
                 worksheet.Row(1).Height = 30;
 
-                // Rows.Count includes the new-row placeholder when present, which is written as
-                // empty strings.
-                for (int row = 0; row < dgv.Rows.Count; row++)
-                {
-                    for (int col = 0; col < dgv.Columns.Count; col++)
-                    {
-                        var val = dgv.Rows[row].Cells[col].Value?.ToString() ?? "";
-                        worksheet.Cell(row + 2, col + 1).Value = val;
-                    }
-                }
-
-
-
                 // ① No. 제외한 헤더 기록
                 int writeCol = 1;
-                // Second pass writes headers and values again with any column headed "No." left
-                // out, shifting later columns one place left.
+                // Headers and values are written with any column headed "No." left out, shifting
+                // later columns one place left.
                 for (int myCol = 0; myCol < dgv.Columns.Count; myCol++)
                 {
                     if (dgv.Columns[myCol].HeaderText == "No.") continue;
@@ -841,6 +836,8 @@ namespace RFID_UID_VIEWER_HID_V3
                 }
 
                 // ② 실제 데이터 기록
+                // Rows.Count includes the new-row placeholder when present, which is written as
+                // empty strings.
                 for (int r = 0; r < dgv.Rows.Count; r++)
                 {
                     writeCol = 1;

@@ -32,7 +32,7 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
                     start.Stop();
                     try { test(form); }
                     catch (Exception ex) { error = ex; }
-                    form.Close();
+                    if (!form.IsDisposed) form.Close();
                 };
                 start.Start();
                 typeof(MainForm).Assembly.EntryPoint.Invoke(null, null);
@@ -111,6 +111,21 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
                 yield return c;
                 foreach (var d in Descendants(c)) yield return d;
             }
+        }
+
+        /// <summary>Presses UID 읽기 and waits for the reader's final reply.</summary>
+        public static void Read(Form form)
+        {
+            form.Press("btnConnect");
+            var state = form.Get<Label>("lbState");
+            WaitFor(() => state.Text != "" && state.Text != "처리중");
+        }
+
+        /// <summary>Raises a mouse event on a control as the mouse would.</summary>
+        public static void Raise(Control control, string onEvent)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(control, new object[] { EventArgs.Empty });
         }
 
         public static void WaitFor(Func<bool> done)
