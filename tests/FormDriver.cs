@@ -88,20 +88,24 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
             return string.Join("|", texts);
         }
 
-        public static void Yes(Form dialog) { dialog.DialogResult = DialogResult.Yes; }
-        public static void No(Form dialog) { dialog.DialogResult = DialogResult.No; }
-        public static void Ok(Form dialog) { dialog.DialogResult = DialogResult.OK; }
+        public static void Yes(Form dialog) { Choose(dialog, "예", "Yes"); }
+        public static void No(Form dialog) { Choose(dialog, "아니오", "No"); }
+        public static void Ok(Form dialog) { Choose(dialog, "OK"); }
 
         /// <summary>Types a path into Mono's open or save dialog and presses its Open/Save button.</summary>
         public static Action<Form> Pick(string path)
         {
             return dialog =>
             {
-                var controls = Descendants(dialog).ToList();
-                controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                controls.OfType<Button>().Single(b => b.Text == "Open" || b.Text == "Save"
-                    || b.Text == "&Open" || b.Text == "&Save").PerformClick();
+                Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Choose(dialog, "Open", "Save");
             };
+        }
+
+        /// <summary>Presses the dialog's button that bears one of these texts.</summary>
+        static void Choose(Form dialog, params string[] texts)
+        {
+            Descendants(dialog).OfType<Button>().Single(b => texts.Contains(b.Text.Replace("&", ""))).PerformClick();
         }
 
         static IEnumerable<Control> Descendants(Control parent)

@@ -122,15 +122,17 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
         }
 
         [Fact]
-        public void SeriesPromptNamesTheNextCardAndNoEndsIt()
+        public void SeriesPromptNamesTheNextCardAndNoOrClosingEndsIt()
         {
             ReaderDeviceList.SetLocal(new ReaderDeviceList());
             RunProgram(form =>
             {
-                var shown = Answer(No);
+                var shown = Answer(No, dialog => dialog.Close());
                 form.Press("btnUIDLoop");
                 Assert.StartsWith("연속 읽기|", shown[0]);
                 Assert.Contains("|'1번째' 카드를 올려주세요", shown[0]);
+                form.Press("btnUIDLoop");
+                Assert.Equal(2, shown.Count);
                 Assert.Equal("", form.Get<Label>("lbState").Text);
             });
         }
