@@ -7,6 +7,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using ClosedXML.Excel;
+using RFID_UID_VIEWER_HID_V3.RfidReader;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -115,6 +116,19 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
                 yield return c;
                 foreach (var d in Descendants(c)) yield return d;
             }
+        }
+
+        /// <summary>Sets the reader's stand-in, with these cards laid on it in turn, as DeviceList.Local.</summary>
+        public static void LayCards(params string[] cards)
+        {
+            ReaderDeviceList.SetLocal(new ReaderDeviceList(new ReaderDevice(cards)));
+        }
+
+        /// <summary>Loads the sheet MakeSheet makes through the open dialog.</summary>
+        public static void LoadSheet(Form form)
+        {
+            Answer(Pick(MakeSheet()));
+            form.Press("btnLoadXLS");
         }
 
         /// <summary>Presses UID 읽기 and waits for the reader's final reply.</summary>

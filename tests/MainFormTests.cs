@@ -42,11 +42,9 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
         [Fact]
         public void LoadShowsTheSheet()
         {
-            string path = MakeSheet();
             RunProgram(form =>
             {
-                Answer(Pick(path));
-                form.Press("btnLoadXLS");
+                LoadSheet(form);
                 var grid = form.Get<DataGridView>("dgvUID");
                 Assert.Equal(17, grid.Columns.Count);
                 Assert.Equal("시료ID", grid.Columns[14].HeaderText);
@@ -68,19 +66,17 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
                 var shown = Answer(Pick(path), Ok);
                 form.Press("btnLoadXLS");
                 Assert.Contains("엑셀 파일을 불러오는 중 오류 발생: ", shown[1]);
-                Assert.Equal(0, form.Get<DataGridView>("dgvUID").Columns.Count);
+                Assert.Empty(form.Get<DataGridView>("dgvUID").Columns);
             });
         }
 
         [Fact]
         public void SaveWritesTheGridWithoutTheNoColumn()
         {
-            string path = MakeSheet();
             string saved = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xlsx");
             RunProgram(form =>
             {
-                Answer(Pick(path));
-                form.Press("btnLoadXLS");
+                LoadSheet(form);
                 var shown = Answer(Pick(saved), Ok);
                 form.Press("btnSave");
                 Assert.Contains("엑셀 파일로 저장되었습니다.", shown[1]);
@@ -102,7 +98,7 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
         [Fact]
         public void ClearAsksFirstThenEmptiesTheCountAndTheCardsRead()
         {
-            ReaderDeviceList.SetLocal(new ReaderDeviceList(new ReaderDevice("04A1B2C3", "04A1B2C3")));
+            LayCards("04A1B2C3", "04A1B2C3");
             RunProgram(form =>
             {
                 Read(form);
@@ -140,12 +136,10 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
         [Fact]
         public void SeriesPromptWithASelectedCellReadsWhenTheCountEnds()
         {
-            string path = MakeSheet();
             ReaderDeviceList.SetLocal(new ReaderDeviceList());
             RunProgram(form =>
             {
-                Answer(Pick(path));
-                form.Press("btnLoadXLS");
+                LoadSheet(form);
                 var shown = Answer(dialog => { });
                 form.Press("btnUIDLoop");
                 Assert.Contains("|'S102호 1번째' 카드를 올려주세요", shown[0]);

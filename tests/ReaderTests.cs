@@ -12,17 +12,6 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
     /// <summary>The reading jobs, with the reader's stand-in set as HidSharp's DeviceList.Local.</summary>
     public class ReaderTests
     {
-        static void LayCards(params string[] cards)
-        {
-            ReaderDeviceList.SetLocal(new ReaderDeviceList(new ReaderDevice(cards)));
-        }
-
-        static void LoadSheet(Form form)
-        {
-            Answer(Pick(MakeSheet()));
-            form.Press("btnLoadXLS");
-        }
-
         [Fact]
         public void SingleReadShowsTheCardAndWritesItIntoTheGrid()
         {
