@@ -793,10 +793,6 @@ namespace RFID_UID_VIEWER_HID_V3
                 {
                     if (dgv.Columns[col].HeaderText == "No.") continue;
                     styleCol++;
-                    // 헤더 텍스트 쓰기
-                    string headerText = dgv.Columns[col].HeaderText;
-                    worksheet.Cell(1, styleCol).Value = headerText;
-
                     // 헤더 배경색 추출
                     System.Drawing.Color headerColor = dgv.Columns[col].HeaderCell.Style.BackColor;
 

@@ -2,7 +2,6 @@
 // HidSharp's DeviceList.Local. Each argument is a card laid on the reader in turn:
 // UID or UID:CardType.
 using System;
-using HidSharp;
 
 namespace RFID_UID_VIEWER_HID_V3.RfidReader
 {

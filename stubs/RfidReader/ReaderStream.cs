@@ -12,7 +12,6 @@ namespace RFID_UID_VIEWER_HID_V3.RfidReader
 {
     public class ReaderStream : HidStream
     {
-        const int REQUEST_DATA = ReaderDevice.REPORT_SIZE - 2; // [0x06][pageNo][JSON...]
         const int REPLY_DATA = ReaderDevice.REPORT_SIZE - 3;   // [0x01][pageIndex][pageTotal][JSON...]
 
         readonly ReaderDevice reader;
@@ -29,6 +28,7 @@ namespace RFID_UID_VIEWER_HID_V3.RfidReader
         {
             if (closed.IsCancellationRequested) throw new ObjectDisposedException(GetType().Name);
 
+            // [0x06][pageNo][JSON...]
             for (int i = offset + 2; i < offset + Math.Min(count, ReaderDevice.REPORT_SIZE); i++)
             {
                 if (buffer[i] != 0) request.Add(buffer[i]);
