@@ -509,7 +509,8 @@ namespace RFID_UID_VIEWER_HID_V3
         /// <summary>
         /// Keeps one read pending at a time, and each completed report starts the next one. The
         /// chain ends when the flag is cleared, the stream is null or replaced, or any exception
-        /// is thrown, because the next read is only started at the end of the try.
+        /// is thrown, because the next read is only started at the end of the try. An exception
+        /// other than the closed stream's is shown in the status bar.
         /// </summary>
         private void BeginRead()
         {
@@ -587,8 +588,10 @@ namespace RFID_UID_VIEWER_HID_V3
                 {
                     // 안전 종료
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    // The chain ends here, so the error is shown like a parse error.
+                    this.Invoke((MethodInvoker)(() => tsslbError.Text = "수신 오류: " + ex.Message));
                 }
             }, null);
         }

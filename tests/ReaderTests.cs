@@ -120,6 +120,7 @@ namespace RFID_UID_VIEWER_HID_V3.Tests
                 Assert.Contains("|'S102호 1번째' 카드를 올려주세요", shown[0]);
                 Assert.Contains("|'S103호 2번째' 카드를 올려주세요", shown[1]);
                 Assert.Contains("|'S104호 3번째' 카드를 올려주세요", shown[2]);
+                Assert.Equal("", form.Get<StatusStrip>("statusStrip1").Items["tsslbError"].Text);
             });
         }
 
