@@ -334,8 +334,6 @@ namespace RFID_UID_VIEWER_HID_V3
                     return;
                 }
 
-                string formattedMsg = j.ToString(Formatting.Indented);
-
                 if (j["Result"]?["State"] != null)
                 {
                     state = j["Result"]?["State"]?.ToString();
@@ -539,28 +537,15 @@ namespace RFID_UID_VIEWER_HID_V3
                         if (totalPagesExpected == -1)
                             totalPagesExpected = pageTotal;
 
-                        string hex = BitConverter.ToString(buffer, 0, bytesRead);
                         string jsonPart = Encoding.UTF8.GetString(buffer, 3, bytesRead - 3).Trim('\0');
 
                         // Keyed by index, so a repeated page overwrites instead of counting twice.
                         // Sorting by key below lets pages arrive in any order.
                         pageData[pageIndex] = jsonPart; // 조각 저장
 
-                        this.Invoke((MethodInvoker)(() => {
-
-                            string timeBit = DateTime.Now.ToString("HH:mm:ss.fff");
-
-                            if (pageIndex + 1 == pageTotal)
-                            {
-                            }
-                        }));
-
                         // 모든 페이지 도착했는지 확인
                         if (pageData.Count == totalPagesExpected)
                         {
-                            this.Invoke((MethodInvoker)(() => {
-                            }));
-
                             // 순서대로 조합
                             string fullData = string.Join("", pageData
                                 .OrderBy(kv => kv.Key) // 페이지 순서대로 정렬
