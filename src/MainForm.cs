@@ -79,7 +79,7 @@ namespace RFID_UID_VIEWER_HID_V3
 
             // Empty strings rather than nulls, so the duplicate check compares against "" and a
             // non-empty UID never matches an unused slot.
-            for(int i = 0; i < 1000; i++)
+            for(int i = 0; i < buffUID.Length; i++)
             {
                 buffUID[i] = "";
             }
