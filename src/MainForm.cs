@@ -684,13 +684,12 @@ namespace RFID_UID_VIEWER_HID_V3
                             column.SortMode = DataGridViewColumnSortMode.NotSortable;
                         }
 
-                        int row_i1 = 0;
                         // The last column of the first row becomes the cell where UIDs are
                         // written.
-                        int col_i1 = dgvUID.Columns.Count - 1;
-                        if (col_i1 >= 0 && dgvUID.Rows.Count > 0)
+                        int lastCol = dgvUID.Columns.Count - 1;
+                        if (lastCol >= 0 && dgvUID.Rows.Count > 0)
                         {
-                            dgvUID.CurrentCell = dgvUID.Rows[row_i1].Cells[col_i1];
+                            dgvUID.CurrentCell = dgvUID.Rows[0].Cells[lastCol];
                         }
 
                         // The count excludes the grid's new-row placeholder.
